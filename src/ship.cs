@@ -9,8 +9,8 @@ public class ship : MonoBehaviour {
 public GameObject fireSound;
     public GameObject hud;
     /// <summary>
-    /// These statics survive scene loads, so Start clears score and damage only when the "score"
-    /// pref is 1.
+    /// These statics survive scene loads, so Start clears score and damage only when the
+    /// "retry_gameOver" pref that RETRY writes is 1.
     /// </summary>
     public static int count;
     int count_for_bomb ;
@@ -40,7 +40,7 @@ public GameObject fireSound;
     {
         hud.SetActive(true);
          
-        int temp = PlayerPrefs.GetInt("score");
+        int temp = PlayerPrefs.GetInt("retry_gameOver");
         if (temp == 1)
         {
             count = 0;
