@@ -67,8 +67,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random generator = new System.Random();
-		public static int seed { set { generator = new System.Random(value); } }
+		static readonly System.Random generator = new System.Random();
 		/// <summary>From min up to max, max left out.</summary>
 		public static int Range(int min, int max) => generator.Next(min, max);
 	}

@@ -63,7 +63,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
 		public Rigidbody2D rigidbody2D => GetComponent<Rigidbody2D>();
 		public AudioSource audio => GetComponent<AudioSource>();
-		public GUITexture guiTexture => GetComponent<GUITexture>();
 
 		/// <summary>Calls the method of that name, private ones too, on every script of the object.</summary>
 		public void SendMessage(string methodName, object value = null)
@@ -82,11 +81,10 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		internal override bool gone => gameObject.destroyed;
 		public Transform transform => gameObject.transform;
-		public string tag => gameObject.tag;
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 		public Rigidbody2D rigidbody2D => gameObject.rigidbody2D;
 		public AudioSource audio => gameObject.audio;
-		public GUITexture guiTexture => gameObject.guiTexture;
+		public GUITexture guiTexture => GetComponent<GUITexture>();
 
 		public T[] GetComponentsInChildren<T>() where T : Component
 		{
