@@ -149,32 +149,20 @@ public static class Scenes
 		enemy.AddComponent<PolygonCollider2D>().size = new Vector2(3, 10);
 		enemy.AddComponent<SpriteRenderer>().sprite = new Sprite { name = "enemy" + number };
 		enemy.AddComponent<Animator>();
+		MonoBehaviour walker = null;
 		if (number == 4)
-		{
-			Enemy4 script = enemy.AddComponent<Enemy4>();
-			script.fire = fire;
-			script.splash = blood;
-		}
+			walker = enemy.AddComponent<Enemy4>();
 		if (number == 5)
-		{
-			Enemy5 script = enemy.AddComponent<Enemy5>();
-			script.fire = fire;
-			script.splash = blood;
-		}
+			walker = enemy.AddComponent<Enemy5>();
 		if (number == 6)
-		{
-			Enemy6 script = enemy.AddComponent<Enemy6>();
-			script.fire = fire;
-			script.splash = blood;
-		}
+			walker = enemy.AddComponent<Enemy6>();
 		if (number == 7)
+			walker = enemy.AddComponent<Enemy7>();
+		if (walker)
 		{
-			Enemy7 script = enemy.AddComponent<Enemy7>();
-			script.fire = fire;
-			script.splash = blood;
-		}
-		if (number >= 4)
-		{
+			// Wired by field name, as the editor does it: each script has its own fire and splash.
+			walker.GetType().GetField("fire").SetValue(walker, fire);
+			walker.GetType().GetField("splash").SetValue(walker, blood);
 			PolygonCollider2D hide = Make("hide", x, y, enemy).AddComponent<PolygonCollider2D>();
 			hide.size = new Vector2(1, 3);
 			hide.enabled = false;
