@@ -84,8 +84,8 @@ public class Enemy4 : MonoBehaviour {
 			if(AlphaShootingContants.enemyHealth4 == 2 && randomDeath == 1)
 			{
 				base.gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 1);
-				// Disabling the component stops Update and the movement. A Shoot coroutine already
-				// running is not stopped by this.
+				// Disabling the component stops Update and the movement, and a Shoot coroutine
+				// already running no longer hits.
 				base.gameObject.GetComponent<Enemy4>().enabled = false;
 			}//if
 			else if(AlphaShootingContants.enemyHealth4 == 2 && randomDeath == 2)
@@ -129,7 +129,7 @@ public class Enemy4 : MonoBehaviour {
 		// One cycle is 2.3 + 0.1 + 4 = 6.4 seconds between hits.
 		yield return new WaitForSeconds(2.3f);
 		
-		if(base.gameObject != null)
+		if(base.gameObject != null && enabled)
 		{
 			GameObject temp = Instantiate(fire, transform.position, Quaternion.identity) as GameObject;
 			Destroy(temp, 0.1f);

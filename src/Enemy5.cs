@@ -112,7 +112,7 @@ public class Enemy5 : MonoBehaviour {
 	IEnumerator Shoot()
 	{
 		yield return new WaitForSeconds(2f);
-		if(base.gameObject != null)
+		if(base.gameObject != null && enabled)
 		{
 			GameObject temp = Instantiate(fire, transform.position, Quaternion.identity) as GameObject;
 			Destroy(temp, 0.1f);

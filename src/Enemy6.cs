@@ -145,7 +145,7 @@ public class Enemy6 : MonoBehaviour {
 		yield return new WaitForSeconds (2.3f);
 		
 		GameObject temp;
-		if(gameObject!=null)
+		if(gameObject!=null && enabled)
 		{
 			temp = Instantiate (fire, transform.position, Quaternion.identity) as GameObject;
 			Destroy (temp, 0.1f);

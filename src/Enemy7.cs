@@ -138,7 +138,7 @@ public class Enemy7 : MonoBehaviour {
 		yield return new WaitForSeconds (2.3f);
 		
 		GameObject temp;
-		if(gameObject!=null)
+		if(gameObject!=null && enabled)
 		{
 			temp = Instantiate (fire, transform.position, Quaternion.identity) as GameObject;
 			Destroy (temp, 0.1f);

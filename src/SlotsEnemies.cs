@@ -114,8 +114,8 @@ public class SlotsEnemies : MonoBehaviour
 			MaxEnemies=((AlphaShootingContants.level *2)+3);
 		}
 		
-		// Runs on every frame while the level stays 21, so the save, the sweep and the congrats
-		// coroutine repeat each frame until the scene changes.
+		// Runs once: the spawner turns itself off after starting the congrats coroutine, which goes
+		// on to load the menu.
 		if (AlphaShootingContants.level == 21) //start last level
 		{
 			
@@ -150,6 +150,7 @@ public class SlotsEnemies : MonoBehaviour
 
 			}
 			StartCoroutine("congrats");
+			enabled = false;
 		}// end last level
 		
 
@@ -360,10 +361,7 @@ public class SlotsEnemies : MonoBehaviour
 		if (AlphaShootingContants.level == 11 && level1 <= MaxEnemies) //start level 11
 		{
 			
-			// The wave starts while a tag 6 object exists, which is the opposite of the other
-			// stages. Each wave adds an enemy6, so once one is present a wave spawns on every
-			// frame until MaxEnemies is reached.
-			if ((GameObject.FindWithTag ("6")))
+			if ((GameObject.FindWithTag ("6") == null))
 			{
 				level1+=1;
 				Instantiate (enemy1).name="enemy";
@@ -467,7 +465,7 @@ public class SlotsEnemies : MonoBehaviour
 		if (AlphaShootingContants.level == 16 && level1 <= MaxEnemies) //level 16
 		{
 			
-			if ((GameObject.FindWithTag ("3")) && (GameObject.FindWithTag ("5") == null ))
+			if ((GameObject.FindWithTag ("3") == null) && (GameObject.FindWithTag ("5") == null ))
 			{
 				level1+=1;
 				Instantiate (enemy1).name="enemy";
@@ -489,8 +487,8 @@ public class SlotsEnemies : MonoBehaviour
 		if (AlphaShootingContants.level == 17 && level1 <= MaxEnemies) //level 17
 		{
 			
-			// This reads tag 3 present, or tags 6 and 2 both absent.
-			if ((GameObject.FindWithTag ("3")) || (GameObject.FindWithTag ("6") == null && (GameObject.FindWithTag ("2") == null) ))
+			// This reads tag 3 absent, or tags 6 and 2 both absent.
+			if ((GameObject.FindWithTag ("3") == null) || (GameObject.FindWithTag ("6") == null && (GameObject.FindWithTag ("2") == null) ))
 			{
 				level1+=1;
 				Instantiate (enemy1).name="enemy";
@@ -532,9 +530,7 @@ public class SlotsEnemies : MonoBehaviour
 		if (AlphaShootingContants.level == 19 && level1 <= MaxEnemies) //level 19
 		{
 			
-			// If any tag 3 object is present, this passes on every frame and a wave spawns each
-			// frame.
-			if ((GameObject.FindWithTag ("3")) || (GameObject.FindWithTag ("7") == null)  )
+			if ((GameObject.FindWithTag ("3") == null) || (GameObject.FindWithTag ("7") == null)  )
 			{
 				level1+=1;
 				Instantiate (enemy1).name="enemy";
@@ -556,8 +552,8 @@ public class SlotsEnemies : MonoBehaviour
 		if (AlphaShootingContants.level == 20 && level1 <= MaxEnemies) 
 		{
 			
-			// This passes if tag 5 is present or tag 6 is absent or tag 2 is absent.
-			if ((GameObject.FindWithTag ("5")) || (GameObject.FindWithTag ("6") == null) || (GameObject.FindWithTag ("2") == null)  )
+			// This passes if tag 5, tag 6 or tag 2 is absent.
+			if ((GameObject.FindWithTag ("5") == null) || (GameObject.FindWithTag ("6") == null) || (GameObject.FindWithTag ("2") == null)  )
 			{
 				level1+=1;
 				Instantiate (enemy1).name="enemy";

@@ -10,9 +10,9 @@ public class back_animation1 : MonoBehaviour {
 	void Update () 
     {
         gameObject.transform.Translate(-1 * Time.deltaTime,0,0);
-        // Once the screen x passes this threshold, the sprite wraps back to its fixed start
+        // Once the world x passes this threshold, the sprite wraps back to its fixed start
         // position.
-        if (Camera.main.WorldToScreenPoint(transform.position).x < -10.08955)
+        if (gameObject.transform.position.x < -10.08955)
         {
             gameObject.transform.position = new Vector2(14.26738f ,6.709845f);
         }

@@ -93,10 +93,9 @@ public class healthBar : MonoBehaviour
 	void Update ()
     {
 		// Health is restored only when score_counter equals exactly 500, and it goes up in steps
-		// of 50, so ten scoring hits trigger it. If health is above 6 at that moment, the counter
-		// is not reset and keeps climbing past 500, so this branch never fires again.
+		// of 50, so ten scoring hits trigger it. Health stays within the full bar of 5.
 		if(score_counter == 500 && AlphaShootingContants.playerHealth <= 6){
-			AlphaShootingContants.playerHealth = AlphaShootingContants.playerHealth + 1;
+			AlphaShootingContants.playerHealth = Mathf.Min(AlphaShootingContants.playerHealth + 1, 5);
 			
 			healthup.GetComponent<AudioSource>().audio.Play();
 			GameObject.Find("heartbeat").GetComponent<AudioSource>().audio.Stop();
@@ -493,8 +492,10 @@ public class healthBar : MonoBehaviour
 		else if(AlphaShootingContants.Reload == 1)
 		{
 			GUI.DrawTexture(new Rect(Screen.width - 30, Screen.height-57 , 15, 55),bullet);
-			// With one round left, the reload voice prompt plays. Pressing reload stops it.
-			GameObject.Find("reloadvocal").GetComponent<AudioSource>().audio.Play();
+			// With one round left, the reload voice prompt plays through, and again once it ends.
+			// Pressing reload stops it.
+			if(!GameObject.Find("reloadvocal").GetComponent<AudioSource>().audio.isPlaying)
+				GameObject.Find("reloadvocal").GetComponent<AudioSource>().audio.Play();
 		}
         		// When the toggle is on, all audio is paused through the global listener; when it
         		// is off, audio resumes.

@@ -80,6 +80,8 @@ public GameObject fireSound;
         if(destroyer_parachute.counter_health == 0)
         {
             health_bar_full.SetActive(true);
+            health_bar_1.SetActive(false);
+            health_bar_2.SetActive(false);
             damage1 = false;
             damage2 = false;
             damage3 = false;

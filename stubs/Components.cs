@@ -73,15 +73,16 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>A sound lasts one second unless it is played again or stopped.</summary>
+	/// <summary>A sound lasts one second; Play starts it again from its beginning, unless it is stopped.</summary>
 	public class AudioSource : Behaviour
 	{
 		float endsAt = -1;
 
+		public bool isPlaying => Time.time < endsAt;
+
 		public void Play()
 		{
-			if (Time.time >= endsAt)
-				System.Console.WriteLine("sound " + gameObject.name);
+			System.Console.WriteLine("sound " + gameObject.name);
 			endsAt = Time.time + 1;
 		}
 

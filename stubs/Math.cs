@@ -63,6 +63,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Abs(float f) => System.Math.Abs(f);
+		public static int Min(int a, int b) => System.Math.Min(a, b);
 	}
 
 	public static class Random

@@ -193,7 +193,7 @@ public class ParachuteTests
 	{
 		Game.Play("main", "wait 0.1");
 		GameObject left = GameObject.Find("cloud1"), right = GameObject.Find("cloud2");
-		left.transform.position = new Vector3(-8.5f, 6.7f, 0);
+		left.transform.position = new Vector3(-10.08f, 6.7f, 0);
 		right.transform.position = new Vector3(10, 6.2f, 0);
 		ship boat = GameObject.Find("ship").GetComponent<ship>();
 		GameObject beep = Make(boat.beep, 0, 0), glider = Make(boat.levelup_anim, 0, 0);

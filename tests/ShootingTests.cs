@@ -40,7 +40,7 @@ public class ShootingTests
 		Game.Run("wait 0.1");
 		Assert.Equal(21, PlayerPrefs.GetInt("alphaShootingLevel"));
 		Assert.Equal(0, Count("7"));
-		Assert.True(Game.Shown("cong(Clone)"));
+		Assert.Single((GameObject[])Object.FindObjectsOfType(typeof(GameObject)), o => o.name == "cong(Clone)");
 		Assert.True(Game.Shown("LevelUp(Clone)"));
 		Game.Run("wait 5");
 		Assert.True(Game.Shown("menu"));
@@ -57,6 +57,46 @@ public class ShootingTests
 		Kill("4");
 		Assert.Equal(1, Count("2"));
 		Assert.Equal(1, Count("4"));
+	}
+
+	[Fact]
+	public void LateStagesSendTheNextWaveOnlyOnceTheGateTagsAreGone()
+	{
+		foreach (int level in new[] { 11, 16, 17, 19, 20 })
+		{
+			StartLevel(level);
+			Game.Run("wait 0.5");
+			Assert.Equal(1, Count("1"));
+			foreach (GameObject enemy in (GameObject[])Object.FindObjectsOfType(typeof(GameObject)))
+				if (enemy.name == "enemy")
+					Object.Destroy(enemy);
+			Game.Run("wait 0.1");
+			Assert.Equal(1, Count("1"));
+		}
+	}
+
+	[Fact]
+	public void AnEnemyKilledInCoverFiresNoMore()
+	{
+		foreach (string tag in new[] { "4", "5", "6", "7" })
+		{
+			StartLevel(2);
+			GameObject stageEnemy = GameObject.FindWithTag("7");
+			GameObject enemy = stageEnemy;
+			if (tag != "7")
+			{
+				stageEnemy.GetComponent<Enemy7>().enabled = false;
+				SlotsEnemies spawner = GameObject.Find("enemiesSpawn").GetComponent<SlotsEnemies>();
+				enemy = (GameObject)Object.Instantiate((GameObject)typeof(SlotsEnemies).GetField("enemy" + tag).GetValue(spawner));
+			}
+			Animator animator = enemy.GetComponent<Animator>();
+			for (int i = 0; i < 300 && !animator.parameters.ContainsKey("hide") && !animator.parameters.ContainsKey("shoot"); i++)
+				Game.Run("wait 0.1");
+			AlphaShootingContants.enemyHealth4 = AlphaShootingContants.enemyHealth5 = AlphaShootingContants.enemyHealth6 = AlphaShootingContants.enemyHealth7 = 2;
+			Game.Run("wait 3");
+			Assert.True(animator.parameters.ContainsKey("die"));
+			Assert.Equal(5, AlphaShootingContants.playerHealth);
+		}
 	}
 
 	[Fact]
@@ -113,7 +153,7 @@ public class ShootingTests
 	{
 		StartLevel(1);
 		AlphaShootingContants.Reload = 2;
-		Assert.Contains("sound reloadvocal", Game.Run(Fire));
+		Assert.Single(Game.Run(Fire, "wait 0.5").Split('\n'), "sound reloadvocal");
 		Assert.Single(GUI.drawn, "bullet");
 		string printed = Game.Run(Reload);
 		Assert.Equal(12, AlphaShootingContants.Reload);
@@ -161,7 +201,7 @@ public class ShootingTests
 	}
 
 	[Fact]
-	public void FiveHundredPointsRestoreHealthOnlyUpToSix()
+	public void FiveHundredPointsRestoreHealthUpToTheFullBar()
 	{
 		StartLevel(1);
 		healthBar hud = GameObject.Find("hud").GetComponent<healthBar>();
@@ -174,11 +214,10 @@ public class ShootingTests
 		Assert.Equal(0, points.GetValue(hud));
 
 		points.SetValue(hud, 450);
-		AlphaShootingContants.playerHealth = 7;
 		Game.Run("wait 1.6", Fire, Fire);
 		Assert.Equal(100, AlphaShootingContants.Score);
-		Assert.Equal(7, AlphaShootingContants.playerHealth);
-		Assert.Equal(500, points.GetValue(hud));
+		Assert.Equal(5, AlphaShootingContants.playerHealth);
+		Assert.Equal(0, points.GetValue(hud));
 	}
 
 	[Fact]
