@@ -48,21 +48,21 @@ public class Enemy4 : MonoBehaviour {
 
 		enemy4();		
 		
-		if(base.gameObject.GetComponent<SpriteRenderer>().sprite.name == "enemy_hide_3")
+		if(gameObject.GetComponent<SpriteRenderer>().sprite.name == "enemy_hide_3")
 		{
 			shotPointer.isStay = false;
-			base.gameObject.transform.FindChild("hide").GetComponent<PolygonCollider2D>().enabled = true;
+			gameObject.transform.FindChild("hide").GetComponent<PolygonCollider2D>().enabled = true;
 		}//if
 		else
 		{
-			base.gameObject.transform.FindChild("hide").GetComponent<PolygonCollider2D>().enabled = false;
+			gameObject.transform.FindChild("hide").GetComponent<PolygonCollider2D>().enabled = false;
 		}//else				
 
 		// This runs after the sprite check so that, at health 2, the hide collider stays off even
 		// on "enemy_hide_3".
 		if(AlphaShootingContants.enemyHealth4 == 2)
 		{
-			base.gameObject.transform.FindChild("hide").GetComponent<PolygonCollider2D>().enabled = false;			
+			gameObject.transform.FindChild("hide").GetComponent<PolygonCollider2D>().enabled = false;			
 		}//if		
 	}//update
 
@@ -72,31 +72,31 @@ public class Enemy4 : MonoBehaviour {
 		
 		// xScale keeps rising every frame, but the transform stops being written once it reaches
 		// 0.4.
-		if(base.gameObject.transform.localScale.x < 0.4f)
-			base.gameObject.transform.localScale = new Vector2(xScale, xScale);		
+		if(gameObject.transform.localScale.x < 0.4f)
+			gameObject.transform.localScale = new Vector2(xScale, xScale);		
 
 		
 		if(yPos > endY)
 		{
 			// Built from the current transform, so anything else that moves the object is kept.
-			yPos = base.gameObject.transform.position.y - yratio;
+			yPos = gameObject.transform.position.y - yratio;
 			
 			if(AlphaShootingContants.enemyHealth4 == 2 && randomDeath == 1)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 1);
+				gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 1);
 				// Disabling the component stops Update and the movement, and a Shoot coroutine
 				// already running no longer hits.
-				base.gameObject.GetComponent<Enemy4>().enabled = false;
+				gameObject.GetComponent<Enemy4>().enabled = false;
 			}//if
 			else if(AlphaShootingContants.enemyHealth4 == 2 && randomDeath == 2)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 2);
-				base.gameObject.GetComponent<Enemy4>().enabled = false;
+				gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 2);
+				gameObject.GetComponent<Enemy4>().enabled = false;
 			}//else if						
 		}//if
 		else
 		{
-			base.gameObject.GetComponent<Animator>().SetBool("hide", true);
+			gameObject.GetComponent<Animator>().SetBool("hide", true);
 			
 			if(isFire)
 			{
@@ -107,29 +107,29 @@ public class Enemy4 : MonoBehaviour {
 			
 			if(AlphaShootingContants.enemyHealth4 == 2 && randomDeath == 1)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("die", 1);
-				base.gameObject.GetComponent<Enemy4>().enabled = false;
+				gameObject.GetComponent<Animator>().SetInteger("die", 1);
+				gameObject.GetComponent<Enemy4>().enabled = false;
 			}//if
 			else if(AlphaShootingContants.enemyHealth4 == 2 && randomDeath == 2)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("die", 2);
-				base.gameObject.GetComponent<Enemy4>().enabled = false;
+				gameObject.GetComponent<Animator>().SetInteger("die", 2);
+				gameObject.GetComponent<Enemy4>().enabled = false;
 			}//else if
 		}//else		
 		
-		base.gameObject.transform.position = new Vector2(base.gameObject.transform.position.x, yPos);
+		gameObject.transform.position = new Vector2(gameObject.transform.position.x, yPos);
 	}//enemy4
 
 
 	IEnumerator Shoot()
 	{
 		shotPointer.isStay = false;
-		base.gameObject.GetComponent<PolygonCollider2D>().enabled = false;
+		gameObject.GetComponent<PolygonCollider2D>().enabled = false;
 		
 		// One cycle is 2.3 + 0.1 + 4 = 6.4 seconds between hits.
 		yield return new WaitForSeconds(2.3f);
 		
-		if(base.gameObject != null && enabled)
+		if(gameObject != null && enabled)
 		{
 			GameObject temp = Instantiate(fire, transform.position, Quaternion.identity) as GameObject;
 			Destroy(temp, 0.1f);

@@ -59,33 +59,33 @@ public class Enemy5 : MonoBehaviour {
 	{
 		xScale = xScale + ScaleRatioX;
 		
-		if(base.gameObject.transform.localScale.x < 0.5f)
-			base.gameObject.transform.localScale = new Vector2(xScale, xScale);		
+		if(gameObject.transform.localScale.x < 0.5f)
+			gameObject.transform.localScale = new Vector2(xScale, xScale);		
 
 		// x and y stop on their own, so the enemy ends up moving straight down.
 		if(xPos < endX)
-			xPos = base.gameObject.transform.position.x + xratio;
+			xPos = gameObject.transform.position.x + xratio;
 		
 		// Shooting starts only after y reaches endY, whatever x is doing.
 		if(yPos > endY)
 		{
-			yPos = base.gameObject.transform.position.y - yratio;
+			yPos = gameObject.transform.position.y - yratio;
 			
 			if(AlphaShootingContants.enemyHealth5 == 2 && randomDeath == 1)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 1);
-				base.gameObject.GetComponent<Enemy5>().enabled = false;
+				gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 1);
+				gameObject.GetComponent<Enemy5>().enabled = false;
 			}//if
 			else if(AlphaShootingContants.enemyHealth5 == 2 && randomDeath == 2)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 2);
-				base.gameObject.GetComponent<Enemy5>().enabled = false;
+				gameObject.GetComponent<Animator>().SetInteger("fwdTOdie", 2);
+				gameObject.GetComponent<Enemy5>().enabled = false;
 			}//else if			
 		}//if
 		else
 		{
 			
-			base.gameObject.GetComponent<Animator>().SetBool("shoot", true);
+			gameObject.GetComponent<Animator>().SetBool("shoot", true);
 			
 			if(isFire)
 			{
@@ -96,23 +96,23 @@ public class Enemy5 : MonoBehaviour {
 			
 			if(AlphaShootingContants.enemyHealth5 == 2 && randomDeath == 1)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("die", 1);
-				base.gameObject.GetComponent<Enemy5>().enabled = false;
+				gameObject.GetComponent<Animator>().SetInteger("die", 1);
+				gameObject.GetComponent<Enemy5>().enabled = false;
 			}//if
 			else if(AlphaShootingContants.enemyHealth5 == 2 && randomDeath == 2)
 			{
-				base.gameObject.GetComponent<Animator>().SetInteger("die", 2);
-				base.gameObject.GetComponent<Enemy5>().enabled = false;
+				gameObject.GetComponent<Animator>().SetInteger("die", 2);
+				gameObject.GetComponent<Enemy5>().enabled = false;
 			}//else if			
 		}//else
 		
-		base.gameObject.transform.position = new Vector2(xPos, yPos);
+		gameObject.transform.position = new Vector2(xPos, yPos);
 	}//enemy3
 
 	IEnumerator Shoot()
 	{
 		yield return new WaitForSeconds(2f);
-		if(base.gameObject != null && enabled)
+		if(gameObject != null && enabled)
 		{
 			GameObject temp = Instantiate(fire, transform.position, Quaternion.identity) as GameObject;
 			Destroy(temp, 0.1f);
