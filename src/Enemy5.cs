@@ -117,10 +117,10 @@ public class Enemy5 : MonoBehaviour {
 			GameObject temp = Instantiate(fire, transform.position, Quaternion.identity) as GameObject;
 			Destroy(temp, 0.1f);
 			
-			GameObject.Find("fireEnemy").GetComponent<AudioSource>().audio.Play();			
+			GameObject.Find("fireEnemy").GetComponent<AudioSource>().Play();			
 			
 			AlphaShootingContants.playerHealth--; //minus health
-			GameObject.Find("playerHealthDown").GetComponent<AudioSource>().audio.Play();
+			GameObject.Find("playerHealthDown").GetComponent<AudioSource>().Play();
 			
 			// blood
 			GameObject blood = Instantiate(splash) as GameObject;

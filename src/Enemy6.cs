@@ -151,9 +151,9 @@ public class Enemy6 : MonoBehaviour {
 			Destroy (temp, 0.1f);
 			
 			
-			GameObject.Find("fireEnemy").GetComponent<AudioSource>().audio.Play();
+			GameObject.Find("fireEnemy").GetComponent<AudioSource>().Play();
 			AlphaShootingContants.playerHealth--;	
-			GameObject.Find("playerHealthDown").GetComponent<AudioSource>().audio.Play();
+			GameObject.Find("playerHealthDown").GetComponent<AudioSource>().Play();
 			GameObject blood = Instantiate(splash) as GameObject;  //효과 붙여줌
 			Destroy(blood,1);
 			

@@ -144,10 +144,10 @@ public class Enemy7 : MonoBehaviour {
 			Destroy (temp, 0.1f);
 			
 			
-			GameObject.Find("fireEnemy").GetComponent<AudioSource>().audio.Play();
+			GameObject.Find("fireEnemy").GetComponent<AudioSource>().Play();
 			// Each volley costs exactly one player health point.
 			AlphaShootingContants.playerHealth--;	
-			GameObject.Find("playerHealthDown").GetComponent<AudioSource>().audio.Play();
+			GameObject.Find("playerHealthDown").GetComponent<AudioSource>().Play();
 			GameObject blood = Instantiate(splash) as GameObject;  //효과 붙여줌
 			Destroy(blood,1);
 			

@@ -31,7 +31,7 @@ public class EnemyHealthBar : MonoBehaviour {
 			    // Emptying the bar and screaming happen once, because the counter is reset to 0
 			    // right after.
 			    healthbar.transform.localScale = new Vector3(0.0f,1,1);
-			    GameObject.Find("scream").GetComponent<AudioSource>().audio.Play();   //여기에 소리도 함께 넣어줌
+			    GameObject.Find("scream").GetComponent<AudioSource>().Play();   //여기에 소리도 함께 넣어줌
 			    // Resetting to 0 stops the scream repeating every frame; the bar stays at 0 until
 			    // another hit sets the counter to 1.
 			    AlphaShootingContants.enemyHealth=0;
@@ -53,7 +53,7 @@ public class EnemyHealthBar : MonoBehaviour {
 		    {
 			
 			    healthbar.transform.localScale = new Vector3(0.0f,1,1);
-			    GameObject.Find("scream").GetComponent<AudioSource>().audio.Play();   //여기에 소리도 함께 넣어줌
+			    GameObject.Find("scream").GetComponent<AudioSource>().Play();   //여기에 소리도 함께 넣어줌
 			    AlphaShootingContants.enemyHealth2=0;
 			
 		    }
@@ -73,7 +73,7 @@ public class EnemyHealthBar : MonoBehaviour {
 		    {
 			
 			    healthbar.transform.localScale = new Vector3(0.0f,1,1);
-			    GameObject.Find("scream").GetComponent<AudioSource>().audio.Play();   //여기에 소리도 함께 넣어줌
+			    GameObject.Find("scream").GetComponent<AudioSource>().Play();   //여기에 소리도 함께 넣어줌
 			    AlphaShootingContants.enemyHealth3=0;
 			
 		    }
@@ -93,7 +93,7 @@ public class EnemyHealthBar : MonoBehaviour {
 		    {
 			
 			    healthbar.transform.localScale = new Vector3(0.0f,1,1);
-			    GameObject.Find("scream").GetComponent<AudioSource>().audio.Play();   //여기에 소리도 함께 넣어줌
+			    GameObject.Find("scream").GetComponent<AudioSource>().Play();   //여기에 소리도 함께 넣어줌
 			    AlphaShootingContants.enemyHealth4=0;
 			
 		    }
@@ -113,7 +113,7 @@ public class EnemyHealthBar : MonoBehaviour {
 		    {
 			
 			    healthbar.transform.localScale = new Vector3(0.0f,1,1);
-			    GameObject.Find("scream").GetComponent<AudioSource>().audio.Play();   //여기에 소리도 함께 넣어줌
+			    GameObject.Find("scream").GetComponent<AudioSource>().Play();   //여기에 소리도 함께 넣어줌
 			    AlphaShootingContants.enemyHealth5=0;
 			
 		    }
@@ -135,7 +135,7 @@ public class EnemyHealthBar : MonoBehaviour {
 		    {
 			
 			    healthbar.transform.localScale = new Vector3(0.0f,1,1);
-			    GameObject.Find("scream").GetComponent<AudioSource>().audio.Play();   //여기에 소리도 함께 넣어줌
+			    GameObject.Find("scream").GetComponent<AudioSource>().Play();   //여기에 소리도 함께 넣어줌
 			    AlphaShootingContants.enemyHealth6=0;
 			
 		    }
@@ -155,7 +155,7 @@ public class EnemyHealthBar : MonoBehaviour {
 		    {
 			
 			    healthbar.transform.localScale = new Vector3(0.0f,1,1);
-			    GameObject.Find("scream").GetComponent<AudioSource>().audio.Play();   //여기에 소리도 함께 넣어줌
+			    GameObject.Find("scream").GetComponent<AudioSource>().Play();   //여기에 소리도 함께 넣어줌
 			    AlphaShootingContants.enemyHealth7=0;
 			
 		    }

@@ -97,8 +97,8 @@ public class healthBar : MonoBehaviour
 		if(score_counter == 500 && AlphaShootingContants.playerHealth <= 6){
 			AlphaShootingContants.playerHealth = Mathf.Min(AlphaShootingContants.playerHealth + 1, 5);
 			
-			healthup.GetComponent<AudioSource>().audio.Play();
-			GameObject.Find("heartbeat").GetComponent<AudioSource>().audio.Stop();
+			healthup.GetComponent<AudioSource>().Play();
+			GameObject.Find("heartbeat").GetComponent<AudioSource>().Stop();
 			GameObject go = (GameObject)Instantiate(powerup, new Vector3(-5f, 3.6f, -1), Quaternion.identity);
 			// Resetting to zero starts the next 500-point cycle. Score itself keeps its running
 			// total.
@@ -107,7 +107,7 @@ public class healthBar : MonoBehaviour
 		// The heartbeat sound starts once, the first time health reaches 2. The flag is never set
 		// back, so it will not restart later in the same run.
 		if(AlphaShootingContants.playerHealth==2 && ishaertbeat){
-			GameObject.Find("heartbeat").GetComponent<AudioSource>().audio.Play();
+			GameObject.Find("heartbeat").GetComponent<AudioSource>().Play();
 			ishaertbeat= false;
 		}
 		// Health maps to the bar fill in steps of 0.2: 5 gives 1.0, 4 gives 0.8, 3 gives 0.6, 2
@@ -134,7 +134,7 @@ public class healthBar : MonoBehaviour
 		}
 		else if(AlphaShootingContants.playerHealth == 1)
 		{
-			GameObject.Find("heartbeat").GetComponent<AudioSource>().audio.Stop();
+			GameObject.Find("heartbeat").GetComponent<AudioSource>().Stop();
 			barDisplay = 0.19999999f;
 		}
 		// Health 1 is treated as game over; the 0.2 bar is set in the same frame but is not drawn
@@ -371,7 +371,7 @@ public class healthBar : MonoBehaviour
 		if(GUI.Button(new Rect(15, Screen.height - 150, 90, 90), "", reload))
         {
         	reloadGun.audio.Play();
-        	GameObject.Find("reloadvocal").GetComponent<AudioSource>().audio.Stop();
+        	GameObject.Find("reloadvocal").GetComponent<AudioSource>().Stop();
         	AlphaShootingContants.Reload = 12;
 			reloading = true;
         }
@@ -494,8 +494,8 @@ public class healthBar : MonoBehaviour
 			GUI.DrawTexture(new Rect(Screen.width - 30, Screen.height-57 , 15, 55),bullet);
 			// With one round left, the reload voice prompt plays through, and again once it ends.
 			// Pressing reload stops it.
-			if(!GameObject.Find("reloadvocal").GetComponent<AudioSource>().audio.isPlaying)
-				GameObject.Find("reloadvocal").GetComponent<AudioSource>().audio.Play();
+			if(!GameObject.Find("reloadvocal").GetComponent<AudioSource>().isPlaying)
+				GameObject.Find("reloadvocal").GetComponent<AudioSource>().Play();
 		}
         		// When the toggle is on, all audio is paused through the global listener; when it
         		// is off, audio resumes.

@@ -83,7 +83,6 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 		public Rigidbody2D rigidbody2D => gameObject.rigidbody2D;
-		public AudioSource audio => gameObject.audio;
 		public GUITexture guiTexture => GetComponent<GUITexture>();
 
 		public T[] GetComponentsInChildren<T>() where T : Component
