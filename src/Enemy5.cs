@@ -52,10 +52,10 @@ public class Enemy5 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		enemy3();	
+		enemy5();	
 	}//update
 	
-	public void enemy3()
+	public void enemy5()
 	{
 		xScale = xScale + ScaleRatioX;
 		
@@ -107,7 +107,7 @@ public class Enemy5 : MonoBehaviour {
 		}//else
 		
 		gameObject.transform.position = new Vector2(xPos, yPos);
-	}//enemy3
+	}//enemy5
 
 	IEnumerator Shoot()
 	{

@@ -50,7 +50,7 @@ public class Enemy6 : MonoBehaviour {
 	// Update is called once per frame
 	void  Update ()
 	{
-		enemy3();
+		enemy6();
 		//적이 있으면 shotPointer.isStay
 		if(gameObject != null&& gameObject.GetComponent<SpriteRenderer>().sprite.name=="enemy_hide_3")
 		{
@@ -70,7 +70,7 @@ public class Enemy6 : MonoBehaviour {
 				}
 	}
 	
-	public void enemy3()
+	public void enemy6()
 	{
 		xScale = xScale + ScaleRatioX;
 		// Stops resizing once x scale reaches 0.5; xScale keeps growing but is no longer applied.

@@ -47,7 +47,7 @@ public class Enemy7 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void  Update (){
-		enemy3();
+		enemy7();
 		//적이 있으면 shotPointer.isStay
 		if(gameObject.GetComponent<SpriteRenderer>().sprite.name=="enemy_hide_3")
 		{
@@ -71,7 +71,7 @@ public class Enemy7 : MonoBehaviour {
 				}
 	}
 	
-	public void enemy3()
+	public void enemy7()
 	{
 		xScale = xScale + ScaleRatioX;
 		if(transform.localScale.x<0.5f){
