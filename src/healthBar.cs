@@ -99,7 +99,7 @@ public class healthBar : MonoBehaviour
 			
 			healthup.GetComponent<AudioSource>().Play();
 			GameObject.Find("heartbeat").GetComponent<AudioSource>().Stop();
-			GameObject go = (GameObject)Instantiate(powerup, new Vector3(-5f, 3.6f, -1), Quaternion.identity);
+			Instantiate(powerup, new Vector3(-5f, 3.6f, -1), Quaternion.identity);
 			// Resetting to zero starts the next 500-point cycle. Score itself keeps its running
 			// total.
 			score_counter = 0;
@@ -193,8 +193,7 @@ public class healthBar : MonoBehaviour
 		/// Holds the reload animation for 1 second and then clears the reloading flag.
 		/// </summary>
 		IEnumerator reloadAnimation(){
-		GameObject reloadGun = GameObject.Find("Gun");
-		Animator anim = reloadGun.GetComponent<Animator>();
+		Animator anim = GameObject.Find("Gun").GetComponent<Animator>();
 		anim.SetBool("reload", true);
 		yield return new WaitForSeconds(1.0f);
 		anim.SetBool("reload", false);
@@ -205,8 +204,7 @@ public class healthBar : MonoBehaviour
     /// Holds the shooting animation for 0.2 seconds and then clears the shooting flag.
     /// </summary>
     IEnumerator shootingAnimation(){
-		GameObject reloadGun = GameObject.Find("Gun");
-		Animator anim = reloadGun.GetComponent<Animator>();
+		Animator anim = GameObject.Find("Gun").GetComponent<Animator>();
 		anim.SetBool("shooting", true);
 		yield return new WaitForSeconds(0.2f);
 		anim.SetBool("shooting", false);

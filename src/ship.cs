@@ -40,8 +40,7 @@ public GameObject fireSound;
     {
         hud.SetActive(true);
          
-        int temp = PlayerPrefs.GetInt("retry_gameOver");
-        if (temp == 1)
+        if (PlayerPrefs.GetInt("retry_gameOver") == 1)
         {
             count = 0;
             destroyer_parachute.counter_health = 0;
