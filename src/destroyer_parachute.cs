@@ -19,7 +19,7 @@ public class destroyer_parachute : MonoBehaviour
     public GameObject shark;
     public GameObject menShout;
     
-    private bool temp ;
+    private bool on_fire ;
 
     public GameObject fireSound;
 
@@ -194,7 +194,7 @@ public class destroyer_parachute : MonoBehaviour
 
         // After a fire hit the smoke follows the parachutist; the null check covers smoke already
         // destroyed.
-        if (temp && smoke != null)
+        if (on_fire && smoke != null)
         {
             smoke.transform.position = new Vector2(gameObject.transform.position.x,gameObject.transform.position.y);
             Destroy(smoke, 5);
@@ -210,13 +210,13 @@ public class destroyer_parachute : MonoBehaviour
         if (col.gameObject.tag == "fire")
         {
             smoke = Instantiate(parachute_smoke, gameObject.transform.position, Quaternion.identity) as GameObject;
-            GameObject tem1 = Instantiate(menShout) as GameObject;
-            GameObject tem2 =  Instantiate(fireSound) as GameObject;
+            GameObject shout = Instantiate(menShout) as GameObject;
+            GameObject sound =  Instantiate(fireSound) as GameObject;
             gameObject.tag = "fire_parachute";
-            temp = true;
+            on_fire = true;
             Destroy(col.gameObject);
-            Destroy(tem1, 1);
-            Destroy(tem2, 1);
+            Destroy(shout, 1);
+            Destroy(sound, 1);
         }
     }
 }

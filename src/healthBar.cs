@@ -45,7 +45,7 @@ public class healthBar : MonoBehaviour
  
     public string Mission = "Mission Alpha";
     public string playerId = string.Empty;
-    bool ishaertbeat=true;
+    bool isheartbeat=true;
     //display settings for the bar
     public Vector2 pos = new Vector2(20, 40);
     public Vector2 size = new Vector2(60, 20);
@@ -106,9 +106,9 @@ public class healthBar : MonoBehaviour
 		}
 		// The heartbeat sound starts once, the first time health reaches 2. The flag is never set
 		// back, so it will not restart later in the same run.
-		if(AlphaShootingContants.playerHealth==2 && ishaertbeat){
+		if(AlphaShootingContants.playerHealth==2 && isheartbeat){
 			GameObject.Find("heartbeat").GetComponent<AudioSource>().Play();
-			ishaertbeat= false;
+			isheartbeat= false;
 		}
 		// Health maps to the bar fill in steps of 0.2: 5 gives 1.0, 4 gives 0.8, 3 gives 0.6, 2
 		// gives about 0.4, and 1 gives about 0.2. Any other value leaves barDisplay unchanged.

@@ -10,7 +10,7 @@ public class respawn_animation : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// The first spawn comes after 1.5 seconds, then one every 2 seconds after that.
-		InvokeRepeating("parachute_inst",1.5f,2.0f);
+		InvokeRepeating("enemy_inst",1.5f,2.0f);
 	}
 	
 	// Update is called once per frame
@@ -18,7 +18,7 @@ public class respawn_animation : MonoBehaviour {
 		
 	}
 	
-	void parachute_inst(){
+	void enemy_inst(){
 		Instantiate(enemy,this.gameObject.transform.position,Quaternion.identity);
 	}
 }

@@ -31,9 +31,9 @@ public GameObject fireSound;
     public GameObject congrate;
     public static int level = 1 ;
     public GameObject fire_ship;
-    GameObject tamp_fire;
+    GameObject temp_fire;
 
-    bool istrue = false;
+    bool on_fire = false;
    
 	// Use this for initialization
 	void Start () 
@@ -127,9 +127,9 @@ public GameObject fireSound;
         }
 
         // Keeps the fire effect on the boat until it is destroyed 3 seconds after the hit.
-        if (istrue && tamp_fire != null)
+        if (on_fire && temp_fire != null)
         {
-            tamp_fire.transform.position = new Vector2(gameObject.transform.position.x, gameObject.transform.position.y);
+            temp_fire.transform.position = new Vector2(gameObject.transform.position.x, gameObject.transform.position.y);
         }
 	}
 
@@ -169,11 +169,11 @@ public GameObject fireSound;
             Destroy(col.gameObject);
             if (col.gameObject.tag == "fire")
             {
-                tamp_fire = Instantiate(fire_ship, gameObject.transform.position, Quaternion.identity) as GameObject;
-                GameObject aaa = Instantiate(fireSound) as GameObject;
-                Destroy(aaa, 3);
-                Destroy(tamp_fire, 3);
-                istrue = true;  
+                temp_fire = Instantiate(fire_ship, gameObject.transform.position, Quaternion.identity) as GameObject;
+                GameObject sound = Instantiate(fireSound) as GameObject;
+                Destroy(sound, 3);
+                Destroy(temp_fire, 3);
+                on_fire = true;  
             }
 
         }
@@ -181,12 +181,12 @@ public GameObject fireSound;
         // gave.
         if (col.gameObject.tag == "fire_parachute")
         {
-            tamp_fire = Instantiate(fire_ship, gameObject.transform.position, Quaternion.identity) as GameObject;
-            GameObject aaa = Instantiate(fireSound) as GameObject;
-            istrue = true;
+            temp_fire = Instantiate(fire_ship, gameObject.transform.position, Quaternion.identity) as GameObject;
+            GameObject sound = Instantiate(fireSound) as GameObject;
+            on_fire = true;
             destroyer_parachute.counter_health ++;
-                Destroy(aaa, 3);
-                Destroy(tamp_fire, 3);
+                Destroy(sound, 3);
+                Destroy(temp_fire, 3);
             if (col.gameObject.tag == "smokefire")
             {
                 Destroy(col.gameObject);
