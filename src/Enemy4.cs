@@ -72,7 +72,7 @@ public class Enemy4 : MonoBehaviour {
 		
 		// xScale keeps rising every frame, but the transform stops being written once it reaches
 		// 0.4.
-		if(gameObject.transform.localScale.x < 0.4f)
+		if(gameObject.transform.localScale.x < EndscaleX)
 			gameObject.transform.localScale = new Vector2(xScale, xScale);		
 
 		

@@ -59,7 +59,7 @@ public class Enemy5 : MonoBehaviour {
 	{
 		xScale = xScale + ScaleRatioX;
 		
-		if(gameObject.transform.localScale.x < 0.5f)
+		if(gameObject.transform.localScale.x < EndscaleX)
 			gameObject.transform.localScale = new Vector2(xScale, xScale);		
 
 		// x and y stop on their own, so the enemy ends up moving straight down.

@@ -74,7 +74,7 @@ public class Enemy6 : MonoBehaviour {
 	{
 		xScale = xScale + ScaleRatioX;
 		// Stops resizing once x scale reaches 0.5; xScale keeps growing but is no longer applied.
-		if(transform.localScale.x<0.5f){
+		if(transform.localScale.x<EndscaleX){
 			transform.localScale = new Vector2(xScale, xScale);
 		}
 		if(xPos<endX){

@@ -74,7 +74,7 @@ public class Enemy7 : MonoBehaviour {
 	public void enemy7()
 	{
 		xScale = xScale + ScaleRatioX;
-		if(transform.localScale.x<0.5f){
+		if(transform.localScale.x<EndscaleX){
 			transform.localScale = new Vector2(xScale, xScale);
 		}
 		// x and y stop separately, so the enemy may finish one axis before the other.
